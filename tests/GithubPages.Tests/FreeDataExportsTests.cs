@@ -35,6 +35,9 @@ public class FreeDataExportsTests : BunitContext
 			.Prepend(table.Attribute(Table + "name").Value).ToArray())
 		.ToList();
 
+	// A row as its values alone, without their types.
+	private static string Values(string row) => string.Join(",", row.Split(',').Select(cell => cell.Split(':')[1]));
+
 	[Fact]
 	public async Task EachButtonHandsItsFileToTheBrowser()
 	{
@@ -58,10 +61,10 @@ public class FreeDataExportsTests : BunitContext
 		var errors = new[] { "Orders,14,4,Oops,Decimal", "Orders,34,4,Oops,Decimal", "Inventory,4,3,Oops,Int", "Inventory,7,3,Oops,Int" };
 		var xlsxErrors = Xlsx(files["DemoError.xlsx"]);
 		Assert.Equal(new[] { "Orders", "Inventory", "Errors" }, xlsxErrors.Select(sheet => sheet[0]));
-		Assert.Equal(errors, xlsxErrors[2].Skip(2).Select(row => string.Join(",", row.Split(',').Select(cell => cell.Split(':')[1]))));
+		Assert.Equal(errors, xlsxErrors[2].Skip(2).Select(Values));
 		var odsErrors = Ods(files["DemoError.ods"]);
 		Assert.Equal(new[] { "Orders", "Inventory", "Errors" }, odsErrors.Select(table => table[0]));
-		Assert.Equal(errors, odsErrors[2].Skip(2).Select(row => string.Join(",", row.Split(',').Select(cell => cell.Split(':')[1]))));
+		Assert.Equal(errors, odsErrors[2].Skip(2).Select(Values));
 
 		var csv = Encoding.UTF8.GetString(files["Demo.csv"]).Split("\r\n");
 		Assert.Equal("OrderId,Item,Units,Price,OrderDate,SalesAssoc,Delivered", csv[0]);

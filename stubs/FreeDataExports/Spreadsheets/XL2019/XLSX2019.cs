@@ -73,13 +73,13 @@ public class XLSX2019 : Spreadsheet
 		new XElement(Main + "sheetData", worksheet.Rows.Select((row, r) => new XElement(Main + "row", new XAttribute("r", r + 1),
 			row.Cells.Select((cell, c) => Cell(cell, ColumnName(c) + (r + 1)))))));
 
-	private static XElement Cell(Cell cell, string reference) => cell.DataType switch
+	private static XElement Cell(Cell cell, string reference) => new(Main + "c", new XAttribute("r", reference), cell.DataType switch
 	{
-		DataType.Boolean => new(Main + "c", new XAttribute("r", reference), new XAttribute("t", "b"), new XElement(Main + "v", (bool)cell.Value ? 1 : 0)),
-		DataType.DateTime => new(Main + "c", new XAttribute("r", reference), new XAttribute("s", 1), new XElement(Main + "v", Invariant(((DateTime)cell.Value).ToOADate()))),
-		null => new(Main + "c", new XAttribute("r", reference), new XAttribute("t", "inlineStr"), new XElement(Main + "is", new XElement(Main + "t", cell.Value))),
-		_ => new(Main + "c", new XAttribute("r", reference), new XElement(Main + "v", Invariant(cell.Value)))
-	};
+		DataType.Boolean => new object[] { new XAttribute("t", "b"), new XElement(Main + "v", (bool)cell.Value ? 1 : 0) },
+		DataType.DateTime => new object[] { new XAttribute("s", 1), new XElement(Main + "v", Invariant(((DateTime)cell.Value).ToOADate())) },
+		null => new object[] { new XAttribute("t", "inlineStr"), new XElement(Main + "is", new XElement(Main + "t", cell.Value)) },
+		_ => new object[] { new XElement(Main + "v", Invariant(cell.Value)) }
+	});
 
 	private static string ColumnName(int index) => index < 26 ? ((char)('A' + index)).ToString() : ColumnName(index / 26 - 1) + (char)('A' + index % 26);
 }
