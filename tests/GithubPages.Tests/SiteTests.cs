@@ -37,6 +37,7 @@ public class SiteTests : BunitContext
 	{
 		var page = Render<Project>();
 		Assert.Equal(6, page.FindAll(".card").Count);
+		var delays = CardDelays(page);
 
 		page.FindAll("button").First(button => button.TextContent == "Plus d'informations" && button.ParentElement.TextContent.Contains("HumanLess")).Click();
 		Assert.Empty(page.FindAll(".card"));
@@ -46,7 +47,11 @@ public class SiteTests : BunitContext
 		page.Find("button").Click();
 		Assert.Equal(6, page.FindAll(".card").Count);
 		Assert.Empty(page.FindAll("h1.card-tittle"));
+		Assert.Equal(delays, CardDelays(page));
 	}
+
+	private static IEnumerable<string> CardDelays(IRenderedComponent<Project> page) =>
+		page.FindAll(".card").Select(card => card.ParentElement.GetAttribute("style")).ToList();
 
 	[Fact]
 	public void TechStackPageFadesInTheTableOfTechnologies()

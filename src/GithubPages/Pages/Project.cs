@@ -30,6 +30,7 @@ namespace GithubPages.Pages
                     __builder2.OpenElement(12, "div");
                     __builder2.AddAttribute(13, "class", "card-columns");
                     __builder2.AddMarkupContent(14, "\r\n");
+                    timer = 0.5f;
                     foreach (CProject item in Projects)
                     {
                         __builder2.AddContent(15, IncTimer());
